@@ -1,0 +1,4 @@
+public class FuelMan : Singleton<FuelMan>
+{
+    public int Fuel = 0;
+}

@@ -1,0 +1,4 @@
+public class PlayerDataPersistant : Singleton<PlayerDataPersistant>
+{
+    public int Coins = 0;
+}

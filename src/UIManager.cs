@@ -1,0 +1,4 @@
+public class UIManager : Singleton<UIManager>
+{
+    public TopBar topBar;
+}
