@@ -44,7 +44,7 @@ public class AdsManager : Singleton<AdsManager>
     /// Credits the reward when the EasyMobile ad finishes. isCoin chooses between FreeCoins and
     /// FreeFuel, so it has to be set before ShowRewardedAd is called.
     /// </summary>
-    void RewardedAdCompletedHandler(RewardedAdNetwork networkd, AdLocation location)
+    void RewardedAdCompletedHandler(RewardedAdNetwork network, AdLocation location)
     {
         if (isCoin)
         {
